@@ -1,0 +1,22 @@
+// Starts the game in menu_start and carries out the commands typed on standard input, one a line,
+// until the input ends or the game quits. Arguments: the screen's width and height (1280 720).
+using System;
+using Example;
+using UnityEngine;
+
+int width = args.Length >= 2 ? int.Parse(args[0]) : 1280;
+int height = args.Length >= 2 ? int.Parse(args[1]) : 720;
+Game game = new Game(width, height, Console.Out);
+game.Load("menu_start");
+string line;
+while (!Application.quitting && (line = Console.ReadLine()) != null)
+{
+    try
+    {
+        game.Command(line);
+    }
+    catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException)
+    {
+        Console.WriteLine("could not read: " + line);
+    }
+}
