@@ -65,7 +65,8 @@ namespace Example
             materials.Clear();
             Application.loadedLevel = Array.IndexOf(BuildOrder, scene);
             Application.loadedLevelName = scene;
-            if (scene.StartsWith("level_"))
+            bool level = scene.StartsWith("level_");
+            if (level)
             {
                 GameObject car = Named("car");
                 car.transform.position = new Vector3(0, 0.5f, 0);
@@ -80,7 +81,7 @@ namespace Example
             }
             else
                 Fill(Named(scene).AddComponent(typeof(Script_Main).Assembly.GetType("script_" + scene)));
-            foreach (string name in scene == "menu_start" ? HiddenInStart : HiddenInLevels)
+            foreach (string name in level ? HiddenInLevels : HiddenInStart)
                 Find(name)?.SetActive(false);
             output.WriteLine("scene " + scene);
             foreach (Component script in Scripts())
@@ -190,11 +191,14 @@ namespace Example
 
         public void Tap(float x, float y) => Hold(1, new Vector2(x, y));
 
+        private IEnumerable<WheelCollider> Wheels() =>
+            objects.Values.Select(o => o.GetComponent<WheelCollider>()).Where(wheel => wheel != null);
+
         /// <summary>Places the car, and its wheels with it.</summary>
         public void PlaceCar(Vector3 position)
         {
             Transform car = Find("car").transform;
-            foreach (GameObject wheel in objects.Values.Where(o => o.GetComponent<WheelCollider>() != null))
+            foreach (WheelCollider wheel in Wheels())
                 wheel.transform.position = wheel.transform.position + (position - car.position);
             car.position = position;
         }
@@ -225,8 +229,8 @@ namespace Example
                     Find("car").GetComponent<Rigidbody>().velocity = new Vector3(n[0], n[1], n[2]);
                     break;
                 case "rpm":
-                    foreach (GameObject wheel in objects.Values.Where(o => o.GetComponent<WheelCollider>() != null))
-                        wheel.GetComponent<WheelCollider>().rpm = n[0];
+                    foreach (WheelCollider wheel in Wheels())
+                        wheel.rpm = n[0];
                     break;
                 case "crash":
                     foreach (Component script in Find("car").GetComponents(typeof(MonoBehaviour)))

@@ -15,8 +15,8 @@ while (!Application.quitting && (line = Console.ReadLine()) != null)
     {
         game.Command(line);
     }
-    catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException)
+    catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is NullReferenceException)
     {
-        Console.WriteLine("could not read: " + line);
+        Console.WriteLine("could not carry out here: " + line);
     }
 }

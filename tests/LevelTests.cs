@@ -63,8 +63,6 @@ namespace Tests
         public void EachSavedChoiceBuildsItsCar()
         {
             int[] torques = { 250, 275, 300, 350, 400 };
-            Color[] bodies = { Colour(240, 160, 0, 0), Colour(130, 80, 240, 0), Colour(220, 220, 130, 0), Colour(220, 30, 30, 0), Colour(100, 100, 100, 0) };
-            Color[] wheels = { Colour(255, 0, 0, 255), Colour(0, 0, 255, 255), Colour(0, 255, 0, 255), Colour(255, 200, 0, 255), Colour(0, 150, 255, 255) };
             for (int n = 1; n <= 5; n++)
             {
                 var game = Fresh();
@@ -73,9 +71,9 @@ namespace Tests
                 game.Enter("level_01");
                 game.Step(Forward);
 
-                Assert.Equal(bodies[n - 1], game.FindMaterial("material_body_object").color);
+                Assert.Equal(Bodies[n - 1], game.FindMaterial("material_body_object").color);
                 Assert.Equal($"image_design_0{n}_texture", game.FindMaterial("material_body_object").mainTexture.name);
-                Assert.Equal(wheels[n - 1], game.FindMaterial("material_wheel_object").color);
+                Assert.Equal(Wheels[n - 1], game.FindMaterial("material_wheel_object").color);
                 Assert.Equal(3.11f * torques[n - 1], game.Wheel("wheelBR").motorTorque);
             }
         }

@@ -127,8 +127,6 @@ namespace Tests
                 for (int n = 2; n <= 5; n++)
                     PlayerPrefs.SetInt($"int_available_{part}_0{n}", 1);
             game.Enter("menu_garage");
-            Color[] bodies = { Colour(240, 160, 0, 0), Colour(130, 80, 240, 0), Colour(220, 220, 130, 0), Colour(220, 30, 30, 0), Colour(100, 100, 100, 0) };
-            Color[] wheels = { Colour(255, 0, 0, 255), Colour(0, 0, 255, 255), Colour(0, 255, 0, 255), Colour(255, 200, 0, 255), Colour(0, 150, 255, 255) };
             Material body = game.FindMaterial("material_body_object");
             Material wheel = game.FindMaterial("material_wheel_object");
 
@@ -140,9 +138,9 @@ namespace Tests
                 game.Tap(1120, y);
                 game.Tap(1225, y);
 
-                Assert.Equal(bodies[n - 1], body.color);
+                Assert.Equal(Bodies[n - 1], body.color);
                 Assert.Equal($"image_design_0{n}_texture", body.mainTexture.name);
-                Assert.Equal(wheels[n - 1], wheel.color);
+                Assert.Equal(Wheels[n - 1], wheel.color);
                 Assert.Equal(n, PlayerPrefs.GetInt("int_engine"));
                 Assert.Equal($"image_engine_0{n}_2", game.Texture($"image_engine_0{n}"));
             }

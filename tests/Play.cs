@@ -45,5 +45,9 @@ namespace Tests
         public static WheelCollider Wheel(this Game game, string name) => game.Find(name).GetComponent<WheelCollider>();
 
         public static Color Colour(byte r, byte g, byte b, byte a) => new Color32(r, g, b, a);
+
+        /// <summary>The body and wheel colours of choices 1 to 5.</summary>
+        public static readonly Color[] Bodies = { Colour(240, 160, 0, 0), Colour(130, 80, 240, 0), Colour(220, 220, 130, 0), Colour(220, 30, 30, 0), Colour(100, 100, 100, 0) };
+        public static readonly Color[] Wheels = { Colour(255, 0, 0, 255), Colour(0, 0, 255, 255), Colour(0, 255, 0, 255), Colour(255, 200, 0, 255), Colour(0, 150, 255, 255) };
     }
 }
