@@ -169,7 +169,6 @@ namespace Example
             Send("OnGUI");
             foreach (var destroyed in objects.Where(pair => pair.Value.destroyed).ToList())
                 objects.Remove(destroyed.Key);
-            Input.touches = new Touch[0];
             if (Application.levelToLoad != null)
             {
                 string scene = Application.levelToLoad;
@@ -209,6 +208,11 @@ namespace Example
             string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0)
                 return;
+            if (Find("car") == null && (words[0] == "car" || words[0] == "velocity" || words[0] == "crash"))
+            {
+                output.WriteLine("no car in this scene");
+                return;
+            }
             float[] n = words.Skip(1).Select(word => float.Parse(word, CultureInfo.InvariantCulture)).ToArray();
             switch (words[0])
             {

@@ -15,8 +15,8 @@ while (!Application.quitting && (line = Console.ReadLine()) != null)
     {
         game.Command(line);
     }
-    catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is NullReferenceException)
+    catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException)
     {
-        Console.WriteLine("could not carry out here: " + line);
+        Console.WriteLine("could not read: " + line);
     }
 }
