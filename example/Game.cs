@@ -30,6 +30,7 @@ namespace Example
         private readonly TextWriter output;
         private readonly Dictionary<string, GameObject> objects = new Dictionary<string, GameObject>();
         private readonly Dictionary<string, Material> materials = new Dictionary<string, Material>();
+        private Vector2[] pressed;
 
         /// <summary>A fresh start of the game: nothing saved, time running, no finger down.</summary>
         public Game(int width, int height, TextWriter output)
@@ -183,9 +184,25 @@ namespace Example
         /// <summary>The fingers held still for that many steps, then lifted in one step.</summary>
         public void Hold(int steps, params Vector2[] points)
         {
+            Press(steps, points);
+            Lift();
+        }
+
+        /// <summary>The fingers held still for that many steps, left down until the next command that steps.</summary>
+        public void Press(int steps, params Vector2[] points)
+        {
+            Lift();
             for (int i = 0; i < steps; i++)
                 Step(Fingers(TouchPhase.Stationary, points));
-            Step(Fingers(TouchPhase.Ended, points));
+            pressed = points;
+        }
+
+        /// <summary>The pressed fingers, if any, lifted where they are in one step.</summary>
+        private void Lift()
+        {
+            if (pressed != null)
+                Step(Fingers(TouchPhase.Ended, pressed));
+            pressed = null;
         }
 
         public void Tap(float x, float y) => Hold(1, new Vector2(x, y));
@@ -220,9 +237,15 @@ namespace Example
                     Tap(n[0], n[1]);
                     break;
                 case "hold":
-                    Hold((int)n[0], Enumerable.Range(0, (n.Length - 1) / 2).Select(i => new Vector2(n[1 + 2 * i], n[2 + 2 * i])).ToArray());
+                case "press":
+                    Vector2[] points = Enumerable.Range(0, (n.Length - 1) / 2).Select(i => new Vector2(n[1 + 2 * i], n[2 + 2 * i])).ToArray();
+                    if (words[0] == "hold")
+                        Hold((int)n[0], points);
+                    else
+                        Press((int)n[0], points);
                     break;
                 case "step":
+                    Lift();
                     for (int i = 0; i < n[0]; i++)
                         Step();
                     break;
@@ -244,7 +267,7 @@ namespace Example
                     Show();
                     break;
                 default:
-                    output.WriteLine("commands: tap X Y | hold N X Y [X Y ...] | step N | car X Y Z | velocity X Y Z | rpm R | crash | show");
+                    output.WriteLine("commands: tap X Y | hold N X Y [X Y ...] | press N X Y [X Y ...] | step N | car X Y Z | velocity X Y Z | rpm R | crash | show");
                     break;
             }
         }
@@ -282,7 +305,7 @@ namespace Example
                     }
                 }
                 if (parts.Count == 0 || o.GetComponent<Camera>() != null || o.GetComponent<Rigidbody>() != null || o.GetComponent<WheelCollider>() != null)
-                    parts.Add("at " + F(o.transform.position));
+                    parts.Add($"at {F(o.transform.position)}, turned {F(o.transform.eulerAngles)}");
                 output.WriteLine($"{(o.activeInHierarchy ? "shown " : "hidden")} {o.name}: {string.Join("; ", parts)}");
             }
             foreach (Material m in materials.Values)
