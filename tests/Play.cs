@@ -19,8 +19,7 @@ namespace Tests
         public static Game Start(string scene, int width = 1280, int height = 720)
         {
             Game game = Fresh(width, height);
-            game.Load(scene);
-            game.Step();
+            game.Enter(scene);
             return game;
         }
 
