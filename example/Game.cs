@@ -31,12 +31,16 @@ namespace Example
         private readonly Dictionary<string, GameObject> objects = new Dictionary<string, GameObject>();
         private readonly Dictionary<string, Material> materials = new Dictionary<string, Material>();
         private Vector2[] pressed;
+        /// <summary>Steps a second; the engine's physics steps come 50 times a second whatever this is.</summary>
+        private readonly int frameRate;
+        private long frames;
 
         /// <summary>A fresh start of the game: nothing saved, time running, no finger down.</summary>
-        public Game(int width, int height, TextWriter output)
+        public Game(int width, int height, TextWriter output, int frameRate = 50)
         {
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
             this.output = output;
+            this.frameRate = frameRate;
             Screen.width = width;
             Screen.height = height;
             Time.timeScale = 1;
@@ -157,13 +161,22 @@ namespace Example
             }
         }
 
-        /// <summary>One frame with these fingers down; then destroyed objects go and an asked-for scene loads.</summary>
+        /// <summary>
+        /// One frame with these fingers down: FixedUpdate for each 1/50 s that the frame brings the
+        /// running time past, so none or several at other frame rates; then destroyed objects go and
+        /// an asked-for scene loads.
+        /// </summary>
         public void Step(params Touch[] touches)
         {
             Input.touches = touches;
             Time.deltaTime = 0.02f * Time.timeScale;
             if (Time.timeScale != 0)
-                Send("FixedUpdate");
+            {
+                for (long step = frames * 50 / frameRate; step < (frames + 1) * 50 / frameRate; step++)
+                    Send("FixedUpdate");
+                frames++;
+            }
+            Time.deltaTime = Time.timeScale / frameRate;
             Send("Update");
             Send("LateUpdate");
             GUI.drawn.Clear();
