@@ -107,6 +107,7 @@ public class Script_Main : MonoBehaviour
 	int Int_All_Score; // 										*
 	AudioSource music_click;
 	AudioSource music_car_crash;
+	bool touchesRead;											//a physics step has read this frame's touches
 public Script_Main () {
 }
 public virtual void Start() {
@@ -371,6 +372,7 @@ public virtual void FixedUpdate() {
 	EngineSound();
 	DetectTouch();
 	Score();
+	touchesRead = true;
 }
 
 public virtual void UpdateValues() {
@@ -557,8 +559,12 @@ public virtual void UpdateValues() {
 
 public virtual void Update() {
 	
-	// FixedUpdate stops running while timeScale is 0, so during a pause the touch handling is
-	// reached only through OnGUI, which calls DetectTouch itself.
+	// A frame may have no physics step, as always while timeScale is 0: its touches are read here
+	// then, so a finger that lifts in it still presses its button. OnGUI reads them too in a pause.
+	if(!touchesRead) {
+		DetectTouch();
+	}
+	touchesRead = false;
 	if(paused) {
 		UnityEngine.Time.timeScale = 0;
 	}

@@ -214,13 +214,18 @@ public class script_menu_garage : MonoBehaviour
     }
 
     /// <summary>
+    /// Touches are read every frame, since a frame in which a finger lifts may have no physics
+    /// step. A tap is tested against the rectangles from the last physics step.
+    /// </summary>
+    public virtual void  Update (){
+        DetectTouch();
+    }
+
+    /// <summary>
     /// Runs once per physics step. It turns the preview and reapplies the full button layout every
     /// step, so a resolution or orientation change takes effect without a separate resize event.
     /// </summary>
     public virtual void  FixedUpdate (){
-        // Touch handling runs before the layout code, so a tap is tested against the rectangles
-        // from the previous step.
-        DetectTouch();
 // rotation
         rotate_object_1.transform.Rotate(Vector3.up * Time.deltaTime * 10, Space.World);
         rotate_object_2.transform.Rotate(Vector3.up * Time.deltaTime * 10, Space.World);

@@ -105,13 +105,20 @@ public class script_menu_map : MonoBehaviour
 	}
 
 	/// <summary>
+	/// Touches are read every frame, since a frame in which a finger lifts may have no physics step.
+	/// </summary>
+	public virtual void Update()
+	{
+		this.DetectTouch();
+	}
+
+	/// <summary>
 	/// The layout is recomputed every physics step, so a change in screen size or orientation is
 	/// picked up without a reload. The rotation step uses Time.deltaTime, which gives the fixed
 	/// step length inside FixedUpdate.
 	/// </summary>
 	public virtual void FixedUpdate()
 	{
-		this.DetectTouch();
 		// This turns the object about 10 degrees per second around its up axis.
 		this.rotate_object_1.transform.Rotate(Vector3.up * Time.deltaTime * 10f);
 		Rect inset;

@@ -76,11 +76,11 @@ public class script_menu_start : MonoBehaviour
 
     public virtual void Update()
     {
+        DetectTouch();
     }
 
     public virtual void FixedUpdate()
     {
-        DetectTouch();
         Score();
         rotate_object_1.transform.Rotate(Vector3.up * Time.deltaTime * (float)10, Space.World);
         // Screen.width / 20 is integer division before the float cast, so a 1080-wide screen gives

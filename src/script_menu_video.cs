@@ -74,11 +74,11 @@ public class script_menu_video : MonoBehaviour
 
     public virtual void Update()
     {
+        DetectTouch();
     }
 
     public virtual void FixedUpdate()
     {
-        DetectTouch();
         Score();
         rotate_object_1.transform.Rotate(Vector3.up * Time.deltaTime * (float)10, Space.World);
         // This font size and score position use the same formula as the main menu, so both screens

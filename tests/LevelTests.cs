@@ -191,6 +191,11 @@ namespace Tests
             game.Tap(640, 150);
             Assert.Equal("menu_start", game.Scene);
             Assert.Equal(1, Time.timeScale);
+
+            // At 100 frames a second the finger lifts off Menu in a frame with no physics step.
+            game = Start("level_01", frameRate: 100);
+            game.Tap(60, 650);
+            Assert.Equal(0, Time.timeScale);
         }
 
         [Fact]

@@ -17,6 +17,11 @@ namespace Tests
             game.Tap(640, 350);
 
             Assert.Equal("menu_garage", game.Scene);
+
+            // At 100 frames a second every other frame has no physics step; the tap ends in one.
+            game = Start("menu_start", frameRate: 100);
+            game.Tap(640, 350);
+            Assert.Equal("menu_garage", game.Scene);
         }
 
         [Fact]
@@ -96,6 +101,10 @@ namespace Tests
             game.Enter("menu_garage");
             game.Tap(640, 50);
             Assert.Equal("menu_start", game.Scene);
+
+            game = Start("menu_garage", frameRate: 100);
+            game.Tap(55, 312);
+            Assert.Equal(4, PlayerPrefs.GetInt("int_color"));
         }
 
         [Fact]
@@ -172,6 +181,10 @@ namespace Tests
             game.Tap(640, 50);
 
             Assert.Equal("menu_garage", game.Scene);
+
+            game = Start("menu_video", frameRate: 100);
+            game.Tap(640, 50);
+            Assert.Equal("menu_garage", game.Scene);
         }
 
         [Fact]
@@ -210,6 +223,10 @@ namespace Tests
             game.Enter("menu_map");
             game.Tap(640, 50);
             Assert.Equal("menu_garage", game.Scene);
+
+            game = Start("menu_map", frameRate: 100);
+            game.Tap(270, 540);
+            Assert.Equal("level_01", game.Scene);
         }
 
         [Fact]

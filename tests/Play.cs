@@ -13,12 +13,12 @@ namespace Tests
     public static class Play
     {
         /// <summary>A fresh install; the caller may save values before it loads a scene.</summary>
-        public static Game Fresh(int width = 1280, int height = 720) => new Game(width, height, TextWriter.Null);
+        public static Game Fresh(int width = 1280, int height = 720, int frameRate = 50) => new Game(width, height, TextWriter.Null, frameRate);
 
         /// <summary>A fresh install in that scene, after one step has laid it out.</summary>
-        public static Game Start(string scene, int width = 1280, int height = 720)
+        public static Game Start(string scene, int width = 1280, int height = 720, int frameRate = 50)
         {
-            Game game = Fresh(width, height);
+            Game game = Fresh(width, height, frameRate);
             game.Enter(scene);
             return game;
         }
