@@ -41,8 +41,8 @@ public class script_menu_video : MonoBehaviour
         image_back = (GUITexture)image_back_object.GetComponent(typeof(GUITexture));
         music_click = (AudioSource)music_click_object.GetComponent(typeof(AudioSource));
         // Each visit to this screen unlocks one item, in the order engine 02, wheel 02, engine 03,
-        // and so on up to wheel 05. A key that has never been set reads as 0, so it counts as
-        // locked.
+        // and so on up to wheel 05; once all are unlocked they stay so. A key that has never been
+        // set reads as 0, so it counts as locked.
         if (PlayerPrefs.GetInt("int_available_engine_02") == 0)
             PlayerPrefs.SetInt("int_available_engine_02", 1);
         else if (PlayerPrefs.GetInt("int_available_wheel_02") == 0)
@@ -61,14 +61,14 @@ public class script_menu_video : MonoBehaviour
             PlayerPrefs.SetInt("int_available_wheel_05", 1);
         else
         {
-            PlayerPrefs.SetInt("int_available_wheel_02", 0);
-            PlayerPrefs.SetInt("int_available_wheel_03", 0);
-            PlayerPrefs.SetInt("int_available_wheel_04", 0);
-            PlayerPrefs.SetInt("int_available_wheel_05", 0);
-            PlayerPrefs.SetInt("int_available_engine_02", 0);
-            PlayerPrefs.SetInt("int_available_engine_03", 0);
-            PlayerPrefs.SetInt("int_available_engine_04", 0);
-            PlayerPrefs.SetInt("int_available_engine_05", 0);
+            PlayerPrefs.SetInt("int_available_wheel_02", 1);
+            PlayerPrefs.SetInt("int_available_wheel_03", 1);
+            PlayerPrefs.SetInt("int_available_wheel_04", 1);
+            PlayerPrefs.SetInt("int_available_wheel_05", 1);
+            PlayerPrefs.SetInt("int_available_engine_02", 1);
+            PlayerPrefs.SetInt("int_available_engine_03", 1);
+            PlayerPrefs.SetInt("int_available_engine_04", 1);
+            PlayerPrefs.SetInt("int_available_engine_05", 1);
         }
     }
 

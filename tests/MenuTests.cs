@@ -188,7 +188,7 @@ namespace Tests
         }
 
         [Fact]
-        public void NineRewardVisitsUnlockInOrderThenLockAllAgain()
+        public void NineRewardVisitsUnlockInOrderThenKeepThemAll()
         {
             string[] order = { "engine_02", "wheel_02", "engine_03", "wheel_03", "engine_04", "wheel_04", "engine_05", "wheel_05" };
             var game = Fresh();
@@ -202,7 +202,7 @@ namespace Tests
             game.Load("menu_video");
 
             foreach (string part in order)
-                Assert.Equal(0, PlayerPrefs.GetInt("int_available_" + part));
+                Assert.Equal(1, PlayerPrefs.GetInt("int_available_" + part));
         }
 
         [Fact]
