@@ -729,7 +729,7 @@ public virtual void DetectTouch() {
 			text_Car_Gear.text = "1";
 			enginePitch = this.currentSpeed / 110;
 		}
-		else if(this.currentSpeed != 0) {
+		else if(this.currentSpeed == 0) {
 			//neutral
 			text_Car_Gear.text = "N";
 			enginePitch = 1;
