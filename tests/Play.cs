@@ -15,7 +15,7 @@ namespace Tests
         /// <summary>A fresh install; the caller may save values before it loads a scene.</summary>
         public static Game Fresh(int width = 1280, int height = 720, int frameRate = 50) => new Game(width, height, TextWriter.Null, frameRate);
 
-        /// <summary>A fresh install in that scene, after one step has laid it out.</summary>
+        /// <summary>A fresh install in that scene, after its first step (which lays it out at 50 steps a second).</summary>
         public static Game Start(string scene, int width = 1280, int height = 720, int frameRate = 50)
         {
             Game game = Fresh(width, height, frameRate);
