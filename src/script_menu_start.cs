@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -201,7 +200,7 @@ public class script_menu_start : MonoBehaviour
     /// </summary>
     public virtual void Score()
     {
-        Text_All_Score.text = RuntimeServices.op_Addition("SCORE: ", PlayerPrefs.GetInt("score_stored").ToString());
+        Text_All_Score.text = "SCORE: " + PlayerPrefs.GetInt("score_stored").ToString();
     }
 
     public virtual void Main()

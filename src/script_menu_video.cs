@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -132,7 +131,7 @@ public class script_menu_video : MonoBehaviour
 
     public virtual void Score()
     {
-        Text_All_Score.text = RuntimeServices.op_Addition("SCORE: ", PlayerPrefs.GetInt("score_stored").ToString());
+        Text_All_Score.text = "SCORE: " + PlayerPrefs.GetInt("score_stored").ToString();
     }
 
     public virtual void Main()

@@ -1,6 +1,6 @@
-// A stand-in for the game engine's API (UnityEngine) and the Boo runtime, written for the scripts
-// in src/: neither is on this machine. It holds only what those scripts call, and what example/
-// needs to drive them. This file: objects and their components.
+// A stand-in for the game engine's API (UnityEngine), written for the scripts in src/: the engine
+// is not on this machine. It holds only what those scripts call, and what example/ needs to drive
+// them. This file: objects and their components.
 using System;
 using System.Collections.Generic;
 
@@ -244,17 +244,5 @@ namespace UnityEngine.UI
         public int fontSize;
 
         public RectTransform rectTransform => (RectTransform)transform;
-    }
-}
-
-namespace Boo.Lang.Runtime
-{
-    /// <summary>A stand-in for the one member of the Boo runtime that the scripts call.</summary>
-    public static class RuntimeServices
-    {
-        public static string op_Addition(string lhs, string rhs)
-        {
-            return lhs + rhs;
-        }
     }
 }
