@@ -108,8 +108,6 @@ public class Script_Main : MonoBehaviour
 	AudioSource music_click;
 	AudioSource music_car_crash;
 	bool touchesRead;											//a physics step has read this frame's touches
-public Script_Main () {
-}
 public virtual void Start() {
 	// GetInt returns 0 for a key that was never saved. That value, and any value outside 2..5,
 	// falls through to the last branch of each choice below, so a first run still gets a complete

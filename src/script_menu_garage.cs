@@ -1772,7 +1772,4 @@ public class script_menu_garage : MonoBehaviour
         if(int_available_wheel_04 == 1) image_wheel_04.GetComponent<GUITexture>().texture = image_wheel_04_1;
         if(int_available_wheel_05 == 1) image_wheel_05.GetComponent<GUITexture>().texture = image_wheel_05_1;
     }
-
-    public virtual void  Main (){
-    }
 }

@@ -413,8 +413,4 @@ public class script_menu_map : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

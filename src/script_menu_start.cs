@@ -57,10 +57,6 @@ public class script_menu_start : MonoBehaviour
 
     private AudioSource music_click;
 
-    public script_menu_start()
-    {
-    }
-
     public virtual void Start()
     {
         Text_All_Score = (Text)Text_All_Score_Object.GetComponent(typeof(Text));
@@ -201,9 +197,5 @@ public class script_menu_start : MonoBehaviour
     public virtual void Score()
     {
         Text_All_Score.text = "SCORE: " + PlayerPrefs.GetInt("score_stored").ToString();
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -29,10 +29,6 @@ public class script_menu_video : MonoBehaviour
 
     private AudioSource music_click;
 
-    public script_menu_video()
-    {
-    }
-
     public virtual void Start()
     {
         Text_All_Score = (Text)Text_All_Score_Object.GetComponent(typeof(Text));
@@ -132,9 +128,5 @@ public class script_menu_video : MonoBehaviour
     public virtual void Score()
     {
         Text_All_Score.text = "SCORE: " + PlayerPrefs.GetInt("score_stored").ToString();
-    }
-
-    public virtual void Main()
-    {
     }
 }
