@@ -569,10 +569,10 @@ public virtual void Update() {
 	WheelPosition();
 	// The wheel spin in degrees is rpm / 60 * 360 * deltaTime. At 60 rpm and a 0.02 s frame the
 	// wheel turns 7.2 degrees.
-	wheelFLTrans.Rotate(((float)wheelFL.rpm) / 60 * 360 * UnityEngine.Time.deltaTime, 0, 0);
-	wheelFRTrans.Rotate(((float)wheelFR.rpm) / 60 * 360 * UnityEngine.Time.deltaTime, 0, 0);
-	wheelBLTrans.Rotate(((float)wheelBL.rpm) / 60 * 360 * UnityEngine.Time.deltaTime, 0, 0);
-	wheelBRTrans.Rotate(((float)wheelBR.rpm) / 60 * 360 * UnityEngine.Time.deltaTime, 0, 0);
+	wheelFLTrans.Rotate(wheelFL.rpm / 60 * 360 * UnityEngine.Time.deltaTime, 0, 0);
+	wheelFRTrans.Rotate(wheelFR.rpm / 60 * 360 * UnityEngine.Time.deltaTime, 0, 0);
+	wheelBLTrans.Rotate(wheelBL.rpm / 60 * 360 * UnityEngine.Time.deltaTime, 0, 0);
+	wheelBRTrans.Rotate(wheelBR.rpm / 60 * 360 * UnityEngine.Time.deltaTime, 0, 0);
 	//steering of front wheels
 	float steerFL = wheelFL.steerAngle - wheelFLTrans.localEulerAngles.z;
 	Vector3 anglesFL = wheelFLTrans.localEulerAngles;
@@ -668,7 +668,7 @@ public virtual void OnGUI() {
 		UnityEngine.GUI.DrawTexture(new Rect(UnityEngine.Screen.width / 2 - UnityEngine.Screen.width / 8, UnityEngine.Screen.height - UnityEngine.Screen.width/4 + UnityEngine.Screen.width/40, UnityEngine.Screen.width/4, UnityEngine.Screen.width/4), sppedOMeterDial);
 		// The pointer sweeps 0..250 degrees over 0..215 speed, and Lerp clamps at 250. A speed of
 		// 107.5 gives 125 degrees.
-		float speedRatio = (float)this.currentSpeed / 215;
+		float speedRatio = this.currentSpeed / 215;
 		float rotation = default(float);
 		if(!(this.currentSpeed < 0)) {
 			rotation = UnityEngine.Mathf.Lerp(0, 250, speedRatio);
@@ -742,7 +742,7 @@ public virtual void DetectTouch() {
 			//MENU
 			if(((Input.GetTouch(i).phase == TouchPhase.Moved) || (Input.GetTouch(i).phase == TouchPhase.Stationary))
 				&&
-				Button_Menu.GetComponent<GUITexture>().HitTest((Vector3)(Input.GetTouch(i).position))
+				Button_Menu.GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position)
 				&&
 				images_controller_object.activeInHierarchy) {
 				// Moved or Stationary only highlights a button; the action fires when the finger
@@ -756,7 +756,7 @@ public virtual void DetectTouch() {
 			if(Input.GetTouch(i).phase == TouchPhase.Ended) {
 				if
 				(
-					Button_Menu.GetComponent<GUITexture>().HitTest((Vector3)(Input.GetTouch(i).position))
+					Button_Menu.GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position)
 					&&
 					images_controller_object.activeInHierarchy) {
 					music_click.Play();
@@ -768,7 +768,7 @@ public virtual void DetectTouch() {
 			//-------------------
 			if(((Input.GetTouch(i).phase == TouchPhase.Moved) || (Input.GetTouch(i).phase == TouchPhase.Stationary))
 				&&
-				image_resume.GetComponent<GUITexture>().HitTest((Vector3)(Input.GetTouch(i).position))
+				image_resume.GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position)
 				&&
 				image_resume_object.activeInHierarchy) {
 				image_resume.GetComponent<GUITexture>().texture = image_resume_2;
@@ -781,7 +781,7 @@ public virtual void DetectTouch() {
 				
 				if
 				(
-					image_resume.GetComponent<GUITexture>().HitTest((Vector3)(Input.GetTouch(i).position))
+					image_resume.GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position)
 					&&
 					image_resume_object.activeInHierarchy) {
 					music_click.Play();
@@ -802,7 +802,7 @@ public virtual void DetectTouch() {
 			//-------------------
 			if(((Input.GetTouch(i).phase == TouchPhase.Moved) || (Input.GetTouch(i).phase == TouchPhase.Stationary))
 				&&
-				image_next.GetComponent<GUITexture>().HitTest((Vector3)(Input.GetTouch(i).position))
+				image_next.GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position)
 				&&
 				image_next_object.activeInHierarchy) {
 				image_next.GetComponent<GUITexture>().texture = image_next_2;
@@ -814,7 +814,7 @@ public virtual void DetectTouch() {
 			if(Input.GetTouch(i).phase == TouchPhase.Ended) {
 				if
 				(
-					image_next.GetComponent<GUITexture>().HitTest((Vector3)(Input.GetTouch(i).position))
+					image_next.GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position)
 					&&
 					image_next_object.activeInHierarchy) {
 					music_click.Play();
@@ -830,7 +830,7 @@ public virtual void DetectTouch() {
 			//---------
 			if(((Input.GetTouch(i).phase == TouchPhase.Moved) || (Input.GetTouch(i).phase == TouchPhase.Stationary))
 				&&
-				image_replay.GetComponent<GUITexture>().HitTest((Vector3)(Input.GetTouch(i).position))
+				image_replay.GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position)
 				&&
 				image_replay_object.activeInHierarchy) {
 				image_replay.GetComponent<GUITexture>().texture = image_replay_2;
@@ -843,7 +843,7 @@ public virtual void DetectTouch() {
 				
 				if
 				(
-					image_replay.GetComponent<GUITexture>().HitTest((Vector3)(Input.GetTouch(i).position))
+					image_replay.GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position)
 					&&
 					image_replay_object.activeInHierarchy) {
 					
@@ -861,7 +861,7 @@ public virtual void DetectTouch() {
 			//------------
 			if(((Input.GetTouch(i).phase == TouchPhase.Moved) || (Input.GetTouch(i).phase == TouchPhase.Stationary))
 				&&
-				image_exit.GetComponent<GUITexture>().HitTest((Vector3)(Input.GetTouch(i).position))
+				image_exit.GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position)
 				&&
 				image_exit_object.activeInHierarchy) {
 				image_exit.GetComponent<GUITexture>().texture = image_exit_2;
@@ -874,7 +874,7 @@ public virtual void DetectTouch() {
 				
 				if
 				(
-					image_exit.GetComponent<GUITexture>().HitTest((Vector3)(Input.GetTouch(i).position))
+					image_exit.GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position)
 					&&
 					image_exit_object.activeInHierarchy) {
 					
@@ -893,7 +893,7 @@ public virtual void DetectTouch() {
 				float steer = UnityEngine.Mathf.Lerp(7, 12, 1 - this.currentSpeed / 220);
 				if
 				(
-					Button_Left.GetComponent<GUITexture>().HitTest((Vector3)(Input.GetTouch(i).position))
+					Button_Left.GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position)
 					&&
 					images_controller_object.activeInHierarchy) {
 					Button_Left.GetComponent<GUITexture>().texture = image_left_texture_02;
@@ -918,7 +918,7 @@ public virtual void DetectTouch() {
 				//RIGHT
 				else if
 				(
-					Button_Right.GetComponent<GUITexture>().HitTest((Vector3)(Input.GetTouch(i).position))
+					Button_Right.GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position)
 					&&
 					images_controller_object.activeInHierarchy) {
 					Button_Right.GetComponent<GUITexture>().texture = image_right_texture_02;
@@ -941,7 +941,7 @@ public virtual void DetectTouch() {
 				//FORWARD
 				if
 				(
-					Button_Forward.GetComponent<GUITexture>().HitTest((Vector3)(Input.GetTouch(i).position))
+					Button_Forward.GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position)
 					&&
 					images_controller_object.activeInHierarchy) {
 					Button_Forward.GetComponent<GUITexture>().texture = image_forward_texture_02;
@@ -1003,7 +1003,7 @@ public virtual void DetectTouch() {
 				//BACKWARD
 				if
 				(
-					Button_Backward.GetComponent<GUITexture>().HitTest((Vector3)(Input.GetTouch(i).position))
+					Button_Backward.GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position)
 					&&
 					images_controller_object.activeInHierarchy) {
 					Button_Backward.GetComponent<GUITexture>().texture = image_backward_texture_02;
@@ -1050,7 +1050,7 @@ public virtual void DetectTouch() {
 				//BRAKE_BOTH
 				if
 				(
-					Button_Brake.GetComponent<GUITexture>().HitTest((Vector3)(Input.GetTouch(i).position))
+					Button_Brake.GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position)
 					&&
 					images_controller_object.activeInHierarchy) {
 					Button_Brake.GetComponent<GUITexture>().texture = image_brake_texture_02;

@@ -77,10 +77,10 @@ public class script_menu_start : MonoBehaviour
     public virtual void FixedUpdate()
     {
         Score();
-        rotate_object_1.transform.Rotate(Vector3.up * Time.deltaTime * (float)10, Space.World);
-        // Screen.width / 20 is integer division before the float cast, so a 1080-wide screen gives
-        // a font size of 54 and any fraction is dropped.
-        Text_All_Score.fontSize = (int)Mathf.Abs(Mathf.Round((float)(Screen.width / 20)));
+        rotate_object_1.transform.Rotate(Vector3.up * Time.deltaTime * 10, Space.World);
+        // Screen.width / 20 is integer division, so a 1080-wide screen gives a font size of 54 and
+        // any fraction is dropped.
+        Text_All_Score.fontSize = (int)Mathf.Abs(Mathf.Round(Screen.width / 20));
         Vector3 position = Text_All_Score.rectTransform.position;
         position.x = Screen.width / 2;
         Text_All_Score.rectTransform.position = position;

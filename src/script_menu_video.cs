@@ -75,10 +75,10 @@ public class script_menu_video : MonoBehaviour
     public virtual void FixedUpdate()
     {
         Score();
-        rotate_object_1.transform.Rotate(Vector3.up * Time.deltaTime * (float)10, Space.World);
+        rotate_object_1.transform.Rotate(Vector3.up * Time.deltaTime * 10, Space.World);
         // This font size and score position use the same formula as the main menu, so both screens
         // place the score identically.
-        Text_All_Score.fontSize = (int)Mathf.Abs(Mathf.Round((float)(Screen.width / 20)));
+        Text_All_Score.fontSize = (int)Mathf.Abs(Mathf.Round(Screen.width / 20));
         Vector3 position = Text_All_Score.rectTransform.position;
         position.x = Screen.width / 2;
         Text_All_Score.rectTransform.position = position;
