@@ -136,10 +136,8 @@ public class CarCamera : MonoBehaviour
 				// Runs on every physics step the car is on the ground, but adds nothing once
 				// int_add_score is back to zero, so each jump's bonus is saved once. Example: 500
 				// stored plus a 1000 jump saves 1500.
-				int_score_old = 0;
 				int_score_old = PlayerPrefs.GetInt("score_stored");
 				
-				int_score_new = 0;
 				int_score_new = int_score_old + int_add_score;
 				
 				PlayerPrefs.SetInt("score_stored", int_score_new);
@@ -185,10 +183,8 @@ public class CarCamera : MonoBehaviour
 				height = 1.4f;
 				Time.timeScale = 1;
 				
-				int_score_old = 0;
 				int_score_old = PlayerPrefs.GetInt("score_stored");
 				
-				int_score_new = 0;
 				int_score_new = int_score_old + int_add_score;
 				
 				PlayerPrefs.SetInt("score_stored", int_score_new);
@@ -245,10 +241,8 @@ public class CarCamera : MonoBehaviour
 					height = 1.4f;
 					Time.timeScale = 1;
 					
-					int_score_old = 0;
 					int_score_old = PlayerPrefs.GetInt("score_stored");
 					
-					int_score_new = 0;
 					int_score_new = int_score_old + int_add_score;
 					
 					PlayerPrefs.SetInt("score_stored", int_score_new);
@@ -304,10 +298,8 @@ public class CarCamera : MonoBehaviour
 					height = 1.4f;
 					Time.timeScale = 1;
 					
-					int_score_old = 0;
 					int_score_old = PlayerPrefs.GetInt("score_stored");
 					
-					int_score_new = 0;
 					int_score_new = int_score_old + int_add_score;
 					
 					PlayerPrefs.SetInt("score_stored", int_score_new);
@@ -384,10 +376,8 @@ public class CarCamera : MonoBehaviour
 					height = 1.4f;
 					Time.timeScale = 1;
 					
-					int_score_old = 0;
 					int_score_old = PlayerPrefs.GetInt("score_stored");
 					
-					int_score_new = 0;
 					int_score_new = int_score_old + int_add_score;
 					
 					PlayerPrefs.SetInt("score_stored", int_score_new);
