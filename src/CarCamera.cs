@@ -29,7 +29,7 @@ public class CarCamera : MonoBehaviour
 	int int_level;
 	
 	public Transform car;			
-	public float xxxxxx ;		//boost car velicity
+	public float extraSpeed ;		//speed above 30, which widens the view further
 
 	public float DefaultFOV = 60;
 	private Vector3 rotationVector;
@@ -404,10 +404,10 @@ public class CarCamera : MonoBehaviour
         	
         }
 
-        // FOV is 0.6 times the speed, so the value 18 is reached at 30 units per second. xxxxxx is
-        // the speed above 30.
+        // FOV is 0.6 times the speed, so the value 18 is reached at 30 units per second. extraSpeed
+        // is the speed above 30.
         float FOV = 0.6f*(car.GetComponent<Rigidbody>().velocity.magnitude);
-		xxxxxx = car.GetComponent<Rigidbody>().velocity.magnitude - 30;
+		extraSpeed = car.GetComponent<Rigidbody>().velocity.magnitude - 30;
 		
 		if (FOV < 18)
 		{
@@ -422,7 +422,7 @@ public class CarCamera : MonoBehaviour
 			// Above 30 the field of view grows linearly by one degree per unit of extra speed,
 			// plus a fixed frame-scaled term. At exactly 18 neither branch runs and the field of
 			// view keeps its last value.
-			GetComponent<Camera>().fieldOfView = xxxxxx + DefaultFOV + 325*zoomRacio*Time.deltaTime ;
+			GetComponent<Camera>().fieldOfView = extraSpeed + DefaultFOV + 325*zoomRacio*Time.deltaTime ;
 		}
 
 	}
