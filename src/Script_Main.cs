@@ -669,7 +669,7 @@ public virtual void OnGUI() {
 		// The pointer sweeps 0..250 degrees over 0..215 speed, and Lerp clamps at 250. A speed of
 		// 107.5 gives 125 degrees.
 		float speedRatio = this.currentSpeed / 215;
-		float rotation = default(float);
+		float rotation;
 		if(!(this.currentSpeed < 0)) {
 			rotation = UnityEngine.Mathf.Lerp(0, 250, speedRatio);
 		}
